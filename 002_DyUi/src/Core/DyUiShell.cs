@@ -37,11 +37,12 @@ namespace DyUi.Core
         }
 
         /// <summary>
-        /// A fixed absolute path; override this property to load another layout.
+        /// AppControls\AppLayout_Default.dyui beside the program; override this property to load
+        /// another layout.
         /// </summary>
         public virtual string RootControlPath
         {
-            get { return "D:\\Development\\Projects\\DyUi\\DyUi\\bin\\Debug\\AppControls\\AppLayout_Default.dyui"; }
+            get { return System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "AppControls", "AppLayout_Default.dyui"); }
         }
 
         private readonly IDyUiController _controller;
