@@ -1,9 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using DyUi.Base.Constants;
 using DyUi.Base.Interfaces;
 using DyUi.Base.Interfaces.Services;
 using DyUi.Core;
+using DyUi.Interfaces;
 using Xunit;
 using AppletConstants = DyUi.Base.Constants.SubSystems.AppletSubSystem;
 
@@ -70,6 +73,43 @@ namespace DyUi.Tests
             var controller = StartController();
 
             Assert.Null(controller.ControlSubSystem.CreateControlByName("NoSuchControl"));
+        }
+
+        [Fact]
+        public void AppletFolderRequestIsAnsweredWithTheConfiguredFolders()
+        {
+            Directory.CreateDirectory(Path.Combine("TestApplets", "Nested"));
+            Directory.CreateDirectory("MoreTestApplets");
+            var messages = MessageServiceOf(StartController());
+            object answer = null;
+            messages.Subscribe((name, arg) => name == AppletConstants.Message_Notify_AppletDirs_Update,
+                (id, name, arg) => answer = arg);
+
+            messages.Publish(AppletConstants.Message_Request_AppletDirs_Update, null);
+
+            var folders = ((IEnumerable<IFolder>) answer).ToList();
+            Assert.Equal(new[] {"TestApplets", "MoreTestApplets"}, folders.Select(f => f.FolderLabel));
+            Assert.Equal(new[] {Path.GetFullPath("TestApplets"), Path.GetFullPath("MoreTestApplets")},
+                folders.Select(f => f.FullPath));
+            var nested = Assert.Single(folders[0].Folders);
+            Assert.Equal("Nested", nested.FolderLabel);
+            Assert.Equal(Path.GetFullPath(Path.Combine("TestApplets", "Nested")), nested.FullPath);
+            Assert.Empty(nested.Folders);
+            Assert.Empty(folders[1].Folders);
+        }
+
+        [Fact]
+        public void SubscribingFromACallbackDuringPublishDoesNotThrow()
+        {
+            var messages = MessageServiceOf(StartController());
+            int late = 0;
+            messages.Subscribe((name, arg) => true,
+                (id, name, arg) => messages.Subscribe((n, a) => true, (i, n, a) => late++));
+
+            messages.Publish("Test.Ping", null);
+            messages.Publish("Test.Ping", null);
+
+            Assert.Equal(1, late);
         }
     }
 }

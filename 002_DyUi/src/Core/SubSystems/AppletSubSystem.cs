@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using DyUi.Base.Constants.SubSystems;
@@ -24,26 +25,50 @@ namespace DyUi.Core.SubSystems {
         }
 
         /// <summary>
-        /// Answers every applet-directory update request with a notify message, whatever the
-        /// request argument.
+        /// The comma-separated folders of the AppletDirectories setting; none when it is missing.
+        /// </summary>
+        private string[] AppletDirectories {
+            get {
+                return (this.Controller.SettingsSubSystem[DyUi.Base.Constants.SubSystems.AppletSubSystem.Setting_AppletDirs] ?? string.Empty)
+                    .Split(new[] {','}, StringSplitOptions.RemoveEmptyEntries);
+            }
+        }
+
+        /// <summary>
+        /// Answers every applet-directory update request with a notify message carrying one
+        /// IFolder per applet folder, whatever the request argument.
         /// </summary>
         private void OnRequestAppletDirs(Guid id, string message, object args) {
             this.Controller.MessageSubSystem.PublishEvent(
                 this,
                 DyUi.Base.Constants.SubSystems.AppletSubSystem.Message_Notify_AppletDirs_Update,
-                "Ttest");
+                this.AppletDirectories.Select(CreateFolder).ToList());
+        }
+
+        /// <summary>
+        /// A folder with its sub-folders, each again a Folder.
+        /// </summary>
+        private static IFolder CreateFolder(string dir) {
+            string fullPath = Path.GetFullPath(dir);
+            return Folder.CreateInstance(fullPath, Directory.GetDirectories(fullPath).Select(CreateFolder).ToList());
         }
 
         /// <summary>
         /// The event argument becomes the file name stem: an argument "Clock" loads "Clock.dyui"
-        /// from the fixed folder.
+        /// from the first applet folder that holds it.
         /// </summary>
         public void CreateAppletInstance(Guid id, string name, object arg) {
-            var filename = Path.Combine(@"D:\Development\Projects\DyUi\DyUi.Samples", string.Concat(arg, ".dyui"));
-            IDyUiControl dyUiControl = this.Controller.ControlSubSystem.CreateControl(filename);
-            // Prepare is called before the null check below, so a null control from CreateControl
-            // throws here.
-            dyUiControl.Prepare();
+            IDyUiControl dyUiControl = null;
+            foreach (string dir in this.AppletDirectories) {
+                var filename = Path.Combine(dir, string.Concat(arg, ".dyui"));
+                if (Directory.Exists(filename)) {
+                    dyUiControl = this.Controller.ControlSubSystem.CreateControl(filename);
+                    break;
+                }
+            }
+            // An applet that no folder holds is neither prepared nor shown.
+            if (dyUiControl != null)
+                dyUiControl.Prepare();
 
 
             // The root control is assumed to be a UserControl; any other type makes this cast

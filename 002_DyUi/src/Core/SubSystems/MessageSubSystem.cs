@@ -22,9 +22,9 @@ namespace DyUi.Core.SubSystems {
         /// publishing component is not used for filtering.
         /// </summary>
         public virtual void PublishEvent(IDyUiComponent component, string eventName, object arg) {
-            // A callback that subscribes during publish changes the list being enumerated and
-            // throws.
-            foreach (Subscription subscription in this._subscriptions) {
+            // Delivered over a copy, so a callback may subscribe during publish; the new
+            // subscriber gets the next event.
+            foreach (Subscription subscription in this._subscriptions.ToArray()) {
                 if (subscription.Predicate(eventName, arg)) {
                     subscription.Callback(subscription.Id, eventName, arg);
                 }
