@@ -76,6 +76,18 @@ namespace DyUi.Tests
         }
 
         [Fact]
+        public void WrittenSettingIsReadBack()
+        {
+            var settings = StartController().SettingsSubSystem;
+            string value = Guid.NewGuid().ToString();
+
+            settings["Test.Written"] = value;
+
+            Assert.Equal(value, settings["Test.Written"]);
+            Assert.Equal("TestControls", settings["ControlSearchPaths"]);
+        }
+
+        [Fact]
         public void AppletFolderRequestIsAnsweredWithTheConfiguredFolders()
         {
             Directory.CreateDirectory(Path.Combine("TestApplets", "Nested"));

@@ -1,3 +1,4 @@
+using System.Collections.Specialized;
 using System.Configuration;
 using DyUi.Base.Interfaces.SubSystems;
 
@@ -8,13 +9,17 @@ namespace DyUi.Core.SubSystems
         #region ISettingsSubSystem Members
 
         /// <summary>
-        /// Reads and writes the application's appSettings section; a missing key reads as null.
+        /// Reads and writes a copy of the application's appSettings section, taken when the
+        /// subsystem is made; a write holds while the program runs and is not saved. A missing
+        /// key reads as null.
         /// </summary>
         public string this[string name]
         {
-            get { return ConfigurationManager.AppSettings[name]; }
-            set { ConfigurationManager.AppSettings[name] = value; }
+            get { return _settings[name]; }
+            set { _settings[name] = value; }
         }        
+
+        private readonly NameValueCollection _settings = new NameValueCollection(ConfigurationManager.AppSettings);
 
         #endregion
     }
