@@ -27,9 +27,12 @@ namespace DyUi.Core.SubSystems
             // A folder without the matching XAML file yields null rather than an exception.
             if (File.Exists(xamlPath))
             {
-                // The loaded XAML root must implement IDyUiControl, or the assignments below fail
-                // with a null reference.
-                var result = XamlReader.Load(File.OpenRead(xamlPath)) as IDyUiControl;
+                // A loaded XAML root that is no IDyUiControl yields null as well; the file is
+                // closed once loaded.
+                IDyUiControl result;
+                using (var stream = File.OpenRead(xamlPath))
+                    result = XamlReader.Load(stream) as IDyUiControl;
+                if (result == null) return null;
                 result.DyUiName = name;               
                 result.Path     = new DirectoryInfo(controlPath);
 
