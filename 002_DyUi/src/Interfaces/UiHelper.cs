@@ -76,8 +76,7 @@ namespace DyUi.Interfaces
           {
             var child = VisualTreeHelper.GetChild(parent, i);
             var childType = child as T;
-            // Only non-T children are descended into, so a T with the wrong name hides any matches
-            // nested inside it.
+            // Children are descended into when they are no T or a T with another name.
             if (childType == null)
             {
               foundChild = FindChild<T>(child, childName);
@@ -93,6 +92,10 @@ namespace DyUi.Interfaces
                 foundChild = (T)child;
                 break;
               }
+
+              foundChild = FindChild<T>(child, childName);
+
+              if (foundChild != null) break;
             }
             else
             {
