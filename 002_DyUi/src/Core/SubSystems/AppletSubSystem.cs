@@ -36,13 +36,13 @@ namespace DyUi.Core.SubSystems {
 
         /// <summary>
         /// Answers every applet-directory update request with a notify message carrying one
-        /// IFolder per applet folder, whatever the request argument.
+        /// IFolder per existing applet folder, whatever the request argument.
         /// </summary>
         private void OnRequestAppletDirs(Guid id, string message, object args) {
             this.Controller.MessageSubSystem.PublishEvent(
                 this,
                 DyUi.Base.Constants.SubSystems.AppletSubSystem.Message_Notify_AppletDirs_Update,
-                this.AppletDirectories.Select(CreateFolder).ToList());
+                this.AppletDirectories.Where(Directory.Exists).Select(CreateFolder).ToList());
         }
 
         /// <summary>
