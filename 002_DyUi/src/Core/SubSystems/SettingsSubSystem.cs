@@ -19,8 +19,8 @@ namespace DyUi.Core.SubSystems
             set { _settings[name] = value; }
         }        
 
-        private readonly NameValueCollection _settings = new NameValueCollection(ConfigurationManager.AppSettings);
-
         #endregion
+
+        private readonly NameValueCollection _settings = new NameValueCollection(ConfigurationManager.AppSettings);
     }
 }
