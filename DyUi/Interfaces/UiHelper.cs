@@ -16,21 +16,21 @@ namespace DyUi.Interfaces
         {
           List<T> list = new List<T>();
 
-          Action<DependencyObject> getCildren = null;
+          Action<DependencyObject> getChildren = null;
 
           // The lambda is declared first and assigned afterwards so that it can call itself
           // recursively.
-          getCildren = parentInternal => LogicalTreeHelper.GetChildren(parentInternal).OfType<DependencyObject>().ToList().ForEach(a =>
+          getChildren = parentInternal => LogicalTreeHelper.GetChildren(parentInternal).OfType<DependencyObject>().ToList().ForEach(a =>
           {
               if (a is T) 
                   list.Add(a as T);
 
-              getCildren(a);
+              getChildren(a);
           });
 
           if (parent != null)
           {
-              getCildren(parent);
+              getChildren(parent);
           }
 
           return list;
