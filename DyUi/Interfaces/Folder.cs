@@ -47,8 +47,7 @@ namespace DyUi.Interfaces {
         /// need not exist.
         /// </summary>
         private static string GetFolderLabel(string fullPath) {
-            var info = new DirectoryInfo(fullPath);
-            return info.Name;
+            return new DirectoryInfo(fullPath).Name;
         }
     }
 }

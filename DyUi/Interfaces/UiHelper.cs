@@ -89,7 +89,7 @@ namespace DyUi.Interfaces
 
               if (frameworkElement != null && frameworkElement.Name == childName)
               {
-                foundChild = (T)child;
+                foundChild = childType;
                 break;
               }
 
@@ -99,7 +99,7 @@ namespace DyUi.Interfaces
             }
             else
             {
-              foundChild = (T)child;
+              foundChild = childType;
               break;
             }
           }

@@ -83,9 +83,7 @@ namespace DyUi.Base.SubSystems
 
                     if (File.Exists(path))
                     {
-                        var service = factory.CreateExport();
-
-                        return service.Value;
+                        return factory.CreateExport().Value;
                     }
                 }
 

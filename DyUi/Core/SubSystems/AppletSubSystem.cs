@@ -73,7 +73,7 @@ namespace DyUi.Core.SubSystems {
 
             // The root control is assumed to be a UserControl; any other type makes this cast
             // throw.
-            var mainWindow = (UserControl) (object) this.Controller.ControlSubSystem.RootControl;
+            var mainWindow = (UserControl) this.Controller.ControlSubSystem.RootControl;
 
             var region = UiHelper.FindChild<UserControl>(mainWindow, "AppletSurface");
 
