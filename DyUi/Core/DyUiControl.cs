@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Windows;
 using System.Windows.Controls;
+using DyUi.Base.Constants;
 using DyUi.Base.Interfaces;
 using DyUi.Base.Interfaces.Services;
 using DyUi.Interfaces;
@@ -55,10 +56,10 @@ namespace DyUi.Core
             {
                 // Services are looked up by fixed names; a missing service or one of the wrong
                 // type leaves the property null.
-                FactoryService    = ServiceLocator.GetService("FactoryService")    as IFactoryService;
-                MessageService    = ServiceLocator.GetService("MessageService")    as IMessageService;
-                LoggingService    = ServiceLocator.GetService("LoggingService")    as ILoggingService;
-                ExecutionService  = ServiceLocator.GetService("ExecutionService")  as IExecutionService;                
+                FactoryService    = ServiceLocator.GetService(ServiceNames.FactoryService)    as IFactoryService;
+                MessageService    = ServiceLocator.GetService(ServiceNames.MessageService)    as IMessageService;
+                LoggingService    = ServiceLocator.GetService(ServiceNames.LoggingService)    as ILoggingService;
+                ExecutionService  = ServiceLocator.GetService(ServiceNames.ExecutionService)  as IExecutionService;                
             }
 
             if (ExecutionService != null)

@@ -5,7 +5,7 @@ namespace DyUi.Base.Constants.SubSystems
         /// <summary>
         /// Prefix matches SubSystemNames.AppletSubSystem, so keys read "AppletSubSystem.…".
         /// </summary>
-        private static readonly ConstantHelper _helper = new ConstantHelper("AppletSubSystem");
+        private static readonly ConstantHelper _helper = new ConstantHelper(SubSystemNames.AppletSubSystem);
 
         private const string AppletDirectories = "AppletDirectories";
 

@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.ComponentModel.Composition;
 using System.ComponentModel.Composition.Hosting;
 using System.Reflection;
+using DyUi.Base.Constants;
 using DyUi.Base.Interfaces;
 using DyUi.Base.Interfaces.Services;
 using DyUi.Base.Interfaces.SubSystems;
@@ -51,8 +52,8 @@ namespace DyUi.Base.SubSystems
 
             // Both settings are comma-separated lists; a missing setting gives a single empty
             // entry, which matches no host name.
-            AllowedScriptHosts = (Controller.SettingsSubSystem["ExecutionSubSystem.AllowedScriptHosts"] ?? string.Empty).Split(',');
-            ScriptHostPriority = (Controller.SettingsSubSystem["ExecutionSubSystem.ScriptHostPriority"] ?? string.Empty).Split(',');            
+            AllowedScriptHosts = (Controller.SettingsSubSystem[SettingsKeys.AllowedScriptHosts] ?? string.Empty).Split(',');
+            ScriptHostPriority = (Controller.SettingsSubSystem[SettingsKeys.ScriptHostPriority] ?? string.Empty).Split(',');            
 
             // ToDictionary throws if two allowed hosts share a Name.
             CodeExecutionHostsMap = CodeExecutionHosts.Select(z => new { z.Metadata.Name, z }).Where(z => AllowedScriptHosts.Contains(z.Name)).ToDictionary(z => z.Name, z => z.z);

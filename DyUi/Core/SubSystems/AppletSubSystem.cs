@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
+using DyUi.Base.Constants;
 using DyUi.Base.Constants.SubSystems;
 using DyUi.Base.Interfaces;
 using DyUi.Base.Interfaces.SubSystems;
@@ -60,7 +61,7 @@ namespace DyUi.Core.SubSystems {
         public void CreateAppletInstance(Guid id, string name, object arg) {
             IDyUiControl dyUiControl = null;
             foreach (string dir in this.AppletDirectories) {
-                var filename = Path.Combine(dir, string.Concat(arg, ".dyui"));
+                var filename = Path.Combine(dir, string.Concat(arg, General.DyUiExtension));
                 if (Directory.Exists(filename)) {
                     dyUiControl = this.Controller.ControlSubSystem.CreateControl(filename);
                     break;

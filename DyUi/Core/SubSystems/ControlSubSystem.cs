@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Windows.Controls;
 using System.Windows.Markup;
+using DyUi.Base.Constants;
 using DyUi.Base.Interfaces;
 using DyUi.Base.Interfaces.SubSystems;
 using Path = System.IO.Path;
@@ -20,7 +21,7 @@ namespace DyUi.Core.SubSystems
         /// </summary>
         public virtual IDyUiControl CreateControl(string controlPath)
         {
-            string name = new DirectoryInfo(controlPath).Name.Replace(".dyui",string.Empty);
+            string name = new DirectoryInfo(controlPath).Name.Replace(General.DyUiExtension,string.Empty);
 
             string xamlPath = Path.Combine(controlPath, string.Format("{0}.xaml", name));
 
@@ -53,11 +54,11 @@ namespace DyUi.Core.SubSystems
         {
             // A missing setting becomes one empty path, so "<name>.dyui" is looked up relative to
             // the working directory.
-            string[] paths = (Controller.SettingsSubSystem["ControlSearchPaths"] ?? string.Empty).Split(',');
+            string[] paths = (Controller.SettingsSubSystem[SettingsKeys.ControlSearchPaths] ?? string.Empty).Split(',');
 
             foreach (string path in paths)
             {
-                string potentialPath = Path.Combine(path,name + ".dyui");
+                string potentialPath = Path.Combine(path,name + General.DyUiExtension);
 
                 if (Directory.Exists(potentialPath))
                     return Controller.ControlSubSystem.CreateControl(potentialPath);

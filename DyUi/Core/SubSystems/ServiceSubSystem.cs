@@ -1,3 +1,4 @@
+using DyUi.Base.Constants;
 using DyUi.Base.Interfaces;
 using DyUi.Base.Interfaces.SubSystems;
 using DyUi.Core.Services;
@@ -14,12 +15,12 @@ namespace DyUi.Core.SubSystems {
         /// </summary>
         public IDyUiServiceLocator LoadServiceLocator(IDyUiComponent component) {
             var dyUiServiceLocator = new DyUiServiceLocator();
-            dyUiServiceLocator.SetService("FactoryService", new FactoryService());
-            dyUiServiceLocator.SetService("MessageService", new MessageService());
-            dyUiServiceLocator.SetService("LoggingService", new LoggingService());
+            dyUiServiceLocator.SetService(ServiceNames.FactoryService, new FactoryService());
+            dyUiServiceLocator.SetService(ServiceNames.MessageService, new MessageService());
+            dyUiServiceLocator.SetService(ServiceNames.LoggingService, new LoggingService());
             // The execution host may be null; the loop below skips null entries instead of
             // preparing them.
-            dyUiServiceLocator.SetService("ExecutionService", this.Controller.ExecutionSubSystem.ResolveExecutionHost(component));
+            dyUiServiceLocator.SetService(ServiceNames.ExecutionService, this.Controller.ExecutionSubSystem.ResolveExecutionHost(component));
 
             // Component and Controller are set before Prepare so each service can use them while
             // preparing.
