@@ -56,7 +56,7 @@ namespace DyUi.Base.SubSystems
             ScriptHostPriority = (Controller.SettingsSubSystem[SettingsKeys.ScriptHostPriority] ?? string.Empty).Split(',');            
 
             // ToDictionary throws if two allowed hosts share a Name.
-            CodeExecutionHostsMap = CodeExecutionHosts.Select(z => new { z.Metadata.Name, z }).Where(z => AllowedScriptHosts.Contains(z.Name)).ToDictionary(z => z.Name, z => z.z);
+            CodeExecutionHostsMap = CodeExecutionHosts.Select(factory => new { factory.Metadata.Name, factory }).Where(host => AllowedScriptHosts.Contains(host.Name)).ToDictionary(host => host.Name, host => host.factory);
         }
 
         /// <summary>

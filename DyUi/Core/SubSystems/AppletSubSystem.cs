@@ -74,9 +74,9 @@ namespace DyUi.Core.SubSystems {
 
             // The root control is assumed to be a UserControl; any other type makes this cast
             // throw.
-            var mainWindow = (UserControl) this.Controller.ControlSubSystem.RootControl;
+            var rootControl = (UserControl) this.Controller.ControlSubSystem.RootControl;
 
-            var region = UiHelper.FindChild<UserControl>(mainWindow, "AppletSurface");
+            var region = UiHelper.FindChild<UserControl>(rootControl, "AppletSurface");
 
             // If no child named "AppletSurface" exists, the prepared control is never shown.
             if (region != null && dyUiControl != null) {
